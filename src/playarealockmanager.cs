@@ -1,0 +1,134 @@
+using UnityEngine;
+using System.Collections;
+
+
+/// <summary>
+/// Saves progress: after a mission is cleared, the next mission number is stored in "unlock".
+/// </summary>
+public class playarealockmanager : MonoBehaviour 
+{
+	public static int unlock;
+	private  int time1;
+	
+	
+	// Use this for initialization
+	void Start () 
+	{
+		 Time.timeScale = 1;
+		 StartCoroutine(endcheck());  
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		// Waits the same 5 seconds as the end check so start-time enemy registration is done.
+		if(time1 == 5)
+		{
+			unlockcheck();
+		}
+	}
+	
+	
+	/// <summary>
+	/// Clearing mission N stores N+1, and only raises the stored value, so replays never lower
+	/// progress.
+	/// </summary>
+	public void unlockcheck()
+	{
+	// For example, clearing level 3 with "unlock" at 2 stores 4; with "unlock" already 6, nothing
+	// changes.
+	if(sceneManager.level == 1 && levelndscript.totalenemy == 0 && PlayerPrefs.GetInt("unlock") < 2)
+	    {	
+		PlayerPrefs.SetInt("unlock", 2);
+		}
+		
+    else if(sceneManager.level == 2 && levelndscript.totalenemy == 0 && PlayerPrefs.GetInt("unlock") < 3)
+	    {	
+		PlayerPrefs.SetInt("unlock", 3);
+		}	
+
+    else if(sceneManager.level == 3 && levelndscript.totalenemy == 0 && PlayerPrefs.GetInt("unlock") < 4)
+	    {	
+		PlayerPrefs.SetInt("unlock", 4);
+		}	
+		
+    else if(sceneManager.level == 4 && levelndscript.totalenemy == 0 && PlayerPrefs.GetInt("unlock") < 5)
+	    {	
+		PlayerPrefs.SetInt("unlock", 5);
+		}	
+		
+    else if(sceneManager.level == 5 && levelndscript.totalenemy == 0 && PlayerPrefs.GetInt("unlock") < 6)
+	    {	
+		PlayerPrefs.SetInt("unlock", 6);
+		}	
+		
+    else if(sceneManager.level == 6 && levelndscript.totalenemy == 0 && PlayerPrefs.GetInt("unlock") < 7)
+	    {	
+		PlayerPrefs.SetInt("unlock", 7);
+		}	
+		
+	else if(sceneManager.level == 7 && levelndscript.totalenemy == 0 && PlayerPrefs.GetInt("unlock") < 8)
+	    {	
+		PlayerPrefs.SetInt("unlock", 8);
+		}	
+		
+	else if(sceneManager.level == 8 && levelndscript.totalenemy == 0 && PlayerPrefs.GetInt("unlock") < 9)
+	    {	
+		PlayerPrefs.SetInt("unlock", 9);
+		}	
+		
+	else if(sceneManager.level == 9 && levelndscript.totalenemy == 0 && PlayerPrefs.GetInt("unlock") < 10)
+	    {	
+		PlayerPrefs.SetInt("unlock", 10);
+		}	
+		
+	else if(sceneManager.level == 10 && levelndscript.totalenemy == 0 && PlayerPrefs.GetInt("unlock") < 11)
+	    {	
+		PlayerPrefs.SetInt("unlock", 11);
+		}	
+		
+	else if(sceneManager.level == 11 && levelndscript.totalenemy == 0 && PlayerPrefs.GetInt("unlock") < 12)
+	    {
+	    PlayerPrefs.SetInt("unlock", 12);
+		}   
+		
+	else if(sceneManager.level == 12 && levelndscript.totalenemy == 0 && PlayerPrefs.GetInt("unlock") < 13)
+	    {	
+		PlayerPrefs.SetInt("unlock", 13);
+		}	
+		
+    else if(sceneManager.level == 13 && levelndscript.totalenemy == 0 && PlayerPrefs.GetInt("unlock") < 14)
+	    {	
+		PlayerPrefs.SetInt("unlock", 14);
+		}	
+		
+    else if(sceneManager.level == 14 && levelndscript.totalenemy == 0 && PlayerPrefs.GetInt("unlock") < 15)
+	    {	
+		PlayerPrefs.SetInt("unlock", 15);
+		}	
+		
+	}
+	
+	IEnumerator endcheck()
+	{
+		yield return new WaitForSeconds(5);
+		time1 = 5;
+	}
+
+
+
+  IEnumerator missionend()
+   {
+    while(true)
+   	{
+     yield return new WaitForSeconds(0.5f);
+
+			
+     }
+   }
+   
+   public void soundcall()
+   {
+   }
+   
+}

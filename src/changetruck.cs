@@ -79,8 +79,8 @@ public class changetruck : MonoBehaviour
 		audio.PlayOneShot(impact,0.7F);
 		trucknum = trucknum - 1;
 		
-		// Wraps backward from 1 to 4.
-		if(trucknum == 0)
+		// Wraps backward from 1, or from no choice yet (0), to 4.
+		if(trucknum < 1)
 		{
 			trucknum = 4;
 		}

@@ -24,6 +24,9 @@ public class hidemap : MonoBehaviour
 	
 	public void hidemap1()
 	{
+		// A press before the map is found does nothing.
+		if(map == null) return;
+		
 		// mapstate starts false and the map starts hidden, so the first press shows it.
 		if(mapstate)
 		{
@@ -41,8 +44,8 @@ public class hidemap : MonoBehaviour
 	
 	
 	/// <summary>
-	/// The delay lets the object tagged "map" exist before the lookup; a press before then finds
-	/// map still null.
+	/// The delay lets the object tagged "map" exist before the lookup; a press before then does
+	/// nothing.
 	/// </summary>
 	IEnumerator hideminimap()
 	{

@@ -56,12 +56,15 @@ public class Rules : Scene
 	}
 
 	[Fact]
-	public void Truck_choice_wraps_4_to_1_and_1_to_4()
+	public void Truck_choice_wraps_4_to_1_and_1_or_no_choice_to_4()
 	{
 		changetruck c = Trucks();
 		changetruck.trucknum = 4;
 		Out(c.changetruck1);
 		Assert.Equal(1, changetruck.trucknum);
+		Out(c.changetruck2);
+		Assert.Equal(4, changetruck.trucknum);
+		changetruck.trucknum = 0;
 		Out(c.changetruck2);
 		Assert.Equal(4, changetruck.trucknum);
 	}

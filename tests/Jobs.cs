@@ -11,7 +11,7 @@ public class Jobs : Scene
 	[InlineData(1, "scene 1")]
 	[InlineData(2, "scene")]
 	[InlineData(15, "NewDemo")]
-	public void J1_mission_button_loads_its_scene_and_level(int n, string scene)
+	public void Mission_button_loads_its_scene_and_level(int n, string scene)
 	{
 		sceneManager menu = Obj("menu").AddComponent<sceneManager>();
 		menu.loading = Obj("loading", false);
@@ -22,7 +22,7 @@ public class Jobs : Scene
 	}
 
 	[Fact]
-	public void J2_menu_navigation()
+	public void Menu_navigation()
 	{
 		sceneManager menu = Obj("menu").AddComponent<sceneManager>();
 		menu.loading = Obj("loading", false);
@@ -53,7 +53,7 @@ public class Jobs : Scene
 	}
 
 	[Fact]
-	public void J3_sound_off_holds_across_scenes_until_turned_on()
+	public void Sound_off_holds_across_scenes_until_turned_on()
 	{
 		sceneManager menu = Obj("menu").AddComponent<sceneManager>();
 		menu.soundoff();
@@ -74,7 +74,7 @@ public class Jobs : Scene
 	[Theory]
 	[InlineData(5, 5, 0, 10, 50)]
 	[InlineData(14, 415.13f, 9.420263f, 171.943f, 273.84f)]
-	public void J4_level_setup_turns_its_level_on_and_places_the_bus(int n, float x, float y, float z, float turn)
+	public void Level_setup_turns_its_level_on_and_places_the_bus(int n, float x, float y, float z, float turn)
 	{
 		GameObject bus = Bus();
 		managelevel m = Levels();
@@ -91,7 +91,7 @@ public class Jobs : Scene
 	}
 
 	[Fact]
-	public void J5_truck_choice_shows_only_the_chosen_model()
+	public void Truck_choice_shows_only_the_chosen_model()
 	{
 		changetruck.trucknum = 3;
 		Obj("reset").AddComponent<redtruck>();
@@ -108,7 +108,7 @@ public class Jobs : Scene
 	}
 
 	[Fact]
-	public void J6_mission_ends_once_no_enemy_is_left()
+	public void Mission_ends_once_no_enemy_is_left()
 	{
 		levelndscript end = Mission();
 		Obj("enemy").AddComponent<enemycount>();
@@ -127,7 +127,7 @@ public class Jobs : Scene
 	}
 
 	[Fact]
-	public void J7_a_cleared_mission_unlocks_the_next()
+	public void A_cleared_mission_unlocks_the_next()
 	{
 		sceneManager.level = 3;
 		Obj("progress").AddComponent<playarealockmanager>();
@@ -138,7 +138,7 @@ public class Jobs : Scene
 	}
 
 	[Fact]
-	public void J8_pickup_starts_the_waiting_passengers()
+	public void Pickup_starts_the_waiting_passengers()
 	{
 		pickup.pick = true;
 		GameObject point = Obj("pickup");
@@ -154,7 +154,7 @@ public class Jobs : Scene
 	}
 
 	[Fact]
-	public void J9_drop_off_lets_the_passengers_out_and_gives_control_back()
+	public void Drop_off_lets_the_passengers_out_and_gives_control_back()
 	{
 		Rigidbody body = Bus().GetComponent<Rigidbody>();
 		drop d = Drop();
@@ -183,7 +183,7 @@ public class Jobs : Scene
 	}
 
 	[Fact]
-	public void J10_loading_holds_the_vehicle_while_the_load_appears()
+	public void Loading_holds_the_vehicle_while_the_load_appears()
 	{
 		Collider car = Touch("Player");
 		Rigidbody body = car.gameObject.AddComponent<Rigidbody>();
@@ -211,7 +211,7 @@ public class Jobs : Scene
 	}
 
 	[Fact]
-	public void J11_pause_freezes_the_game_and_a_second_press_resumes_it()
+	public void Pause_freezes_the_game_and_a_second_press_resumes_it()
 	{
 		PauseScript p = Obj("pause").AddComponent<PauseScript>();
 		p.pausemenu = Obj("pause menu", false);
@@ -225,7 +225,7 @@ public class Jobs : Scene
 	}
 
 	[Fact]
-	public void J12_game_over_shows_its_panel_and_freezes_the_game()
+	public void Game_over_shows_its_panel_and_freezes_the_game()
 	{
 		GameObject over = Obj("over");
 		over.transform.localScale = new Vector3(0, 0, 0);
@@ -238,7 +238,7 @@ public class Jobs : Scene
 	}
 
 	[Fact]
-	public void J13_camera_switch_toggles_orbit_and_vehicle_cameras()
+	public void Camera_switch_toggles_orbit_and_vehicle_cameras()
 	{
 		changecam c = Obj("cameras").AddComponent<changecam>();
 		c.rcccam = Obj("vehicle camera");
@@ -251,7 +251,7 @@ public class Jobs : Scene
 	}
 
 	[Fact]
-	public void J14_minimap_hides_after_start_and_its_button_toggles_it()
+	public void Minimap_hides_after_start_and_its_button_toggles_it()
 	{
 		GameObject map = Obj("minimap");
 		map.tag = "map";
@@ -267,7 +267,7 @@ public class Jobs : Scene
 	}
 
 	[Fact]
-	public void J15_traffic_waits_while_the_player_is_in_its_way()
+	public void Traffic_waits_while_the_player_is_in_its_way()
 	{
 		avoidtrafic a = Traffic();
 		splineMove move = a.car.GetComponent<splineMove>();
@@ -280,7 +280,7 @@ public class Jobs : Scene
 	}
 
 	[Fact]
-	public void J16_racing_turns_camera_drag_off_and_braking_back_on()
+	public void Racing_turns_camera_drag_off_and_braking_back_on()
 	{
 		dragable d = Obj("drag").AddComponent<dragable>();
 		Engine.Step(0.1f);
@@ -291,7 +291,7 @@ public class Jobs : Scene
 	}
 
 	[Fact]
-	public void J17_scene_helpers()
+	public void Scene_helpers()
 	{
 		GameObject path = Obj("path");
 		path.AddComponent<disablepath>();
